@@ -77,9 +77,9 @@ namespace Aspose.Flash.Demos
 				// square's half-width of 500, that keeps it exactly inside the 4000-wide frame.
 				matrix = new Aspose.Flash.Basic.Matrix(500+i*120, 500);
 				placeObject2.TransformMatrix = matrix;
-				// (int)(i * 10.2) ramps from 10 at i = 1 to 255 at i = 25, so each side ends on a
-				// full channel value.
-				placeObject2.ColorTransform = new CXForm(0.5f, 0.5f, 0.5f, 1.0f, 255, 0, (int)(i * 10.2), 0);
+				// i * 51 / 5, 10.2 * i in whole numbers, ramps from 10 at i = 1 to 255 at i = 25, so
+				// each side ends on a full channel value.
+				placeObject2.ColorTransform = new CXForm(0.5f, 0.5f, 0.5f, 1.0f, 255, 0, i * 51 / 5, 0);
 				container.Add(placeObject2);
 				container.Add(new Aspose.Flash.DisplayList.ShowFrame());
 			}
@@ -90,7 +90,7 @@ namespace Aspose.Flash.Demos
 				placeObject2.CharacterType = Aspose.Flash.DisplayList.PlaceType.Modify;
 				matrix = new Aspose.Flash.Basic.Matrix(3500, 500+i*120);
 				placeObject2.TransformMatrix = matrix;
-				placeObject2.ColorTransform = new CXForm(0.5f, 0.5f, 0.5f, 1.0f, 255, (int)(i * 10.2), 255, 0);
+				placeObject2.ColorTransform = new CXForm(0.5f, 0.5f, 0.5f, 1.0f, 255, i * 51 / 5, 255, 0);
 				container.Add(placeObject2);
 				container.Add(new Aspose.Flash.DisplayList.ShowFrame());
 			}
@@ -104,7 +104,7 @@ namespace Aspose.Flash.Demos
 				placeObject2.TransformMatrix = matrix;
 				// The subtraction reverses the ramp, bringing this channel from 245 down to 0 by i
 				// = 25.
-				placeObject2.ColorTransform = new CXForm(0.5f, 0.5f, 0.5f, 1.0f, 255, 255, 255-(int)(i*10.2), 0);
+				placeObject2.ColorTransform = new CXForm(0.5f, 0.5f, 0.5f, 1.0f, 255, 255, 255-i*51/5, 0);
 				container.Add(placeObject2);
 				container.Add(new Aspose.Flash.DisplayList.ShowFrame());
 			}
@@ -115,7 +115,7 @@ namespace Aspose.Flash.Demos
 				placeObject2.CharacterType = Aspose.Flash.DisplayList.PlaceType.Modify;
 				matrix = new Aspose.Flash.Basic.Matrix(500, 3500-i*120);
 				placeObject2.TransformMatrix = matrix;
-				placeObject2.ColorTransform = new CXForm(0.5f, 0.5f, 0.5f, 1.0f, 255, 255-(int)(i*10.2), 0, 0);
+				placeObject2.ColorTransform = new CXForm(0.5f, 0.5f, 0.5f, 1.0f, 255, 255-i*51/5, 0, 0);
 				container.Add(placeObject2);
 				container.Add(new Aspose.Flash.DisplayList.ShowFrame());
 			}

@@ -138,8 +138,8 @@ namespace Aspose.Flash.Basic
 		/// </summary>
 		internal void Write(SwfWriter writer)
 		{
-			writer.Bit(true);
-			writer.Bit(true);
+			writer.Bit(true); // HasAddTerms
+			writer.Bit(true); // HasMultTerms
 			writer.SignedFields(4, terms);
 			writer.Align();
 		}

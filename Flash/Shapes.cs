@@ -79,8 +79,8 @@ namespace Aspose.Flash.Shapes
 			writer.Bits(2, 0);
 			writer.Bit(LineStyle != 0);
 			writer.Bit(AltFillStyle != 0);
-			writer.Bit(false);
-			writer.Bit(true);
+			writer.Bit(false); // FillStyle0
+			writer.Bit(true); // MoveTo
 			writer.SignedFields(5, x, y);
 			if (AltFillStyle != 0)
 				writer.Bits(fillBits, AltFillStyle);

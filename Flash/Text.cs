@@ -5,8 +5,9 @@ using Aspose.Flash.Basic;
 namespace Aspose.Flash.Text
 {
 	/// <summary>
-	/// A font by name. With no glyphs it is a device font, which the player draws from its own
-	/// fonts. No layout is written, so FontLeading has no place in the tag.
+	/// A font by name, written without glyphs: a device font, which the player draws from its own
+	/// fonts. The glyph shape table gives only the glyph count, and no layout is written, so
+	/// FontLeading has no place in the tag.
 	/// </summary>
 	public class DefineFont2 : Tag
 	{
@@ -37,13 +38,12 @@ namespace Aspose.Flash.Text
 		internal override void WriteBody(SwfWriter writer)
 		{
 			writer.UI16(FontID);
-			// No layout, Shift-JIS, ANSI or wide offsets; wide codes, as from version 6 on.
-			writer.Bit(false);
-			writer.Bit(false);
+			writer.Bit(false); // HasLayout
+			writer.Bit(false); // ShiftJIS
 			writer.Bit(FontFlagsSmallText);
-			writer.Bit(false);
-			writer.Bit(false);
-			writer.Bit(true);
+			writer.Bit(false); // ANSI
+			writer.Bit(false); // WideOffsets
+			writer.Bit(true); // WideCodes, as from version 6 on
 			writer.Bit(FontFlagsItalic);
 			writer.Bit(FontFlagsBold);
 			writer.UI8(LanguageCode);
@@ -116,16 +116,14 @@ namespace Aspose.Flash.Text
 			writer.Bit(Password);
 			writer.Bit(ReadOnly);
 			writer.Bit(TextColor != null);
-			// No maximum length.
-			writer.Bit(false);
+			writer.Bit(false); // HasMaxLength
 			writer.Bit(FontId != 0);
-			// No font class; the layout is always written, for the leading.
-			writer.Bit(false);
+			writer.Bit(false); // HasFontClass
 			writer.Bit(AutoSize);
-			writer.Bit(true);
+			writer.Bit(true); // HasLayout, which holds the leading
 			writer.Bit(NoSelect);
 			writer.Bit(Bordered);
-			writer.Bit(false);
+			writer.Bit(false); // WasStatic
 			writer.Bit(HTML);
 			writer.Bit(UseOutlines);
 			if (FontId != 0)

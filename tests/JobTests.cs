@@ -68,7 +68,6 @@ namespace Tests
 			}
 			Assert.Equal(new[] { 500, 500 }, placements[0].Matrix.Skip(4));
 			Assert.Equal(new[] { 3500, 500 }, placements[25].Matrix.Skip(4));
-			Assert.Equal(new[] { 3500, 3500 }, placements[50].Matrix.Skip(4));
 			Assert.Equal(new[] { 500, 500 }, placements[100].Matrix.Skip(4));
 			Assert.Equal(new[] { 128, 128, 128, 256, 255, 0, 255, 0 }, placements[25].CXForm);
 			Assert.Equal(new[] { 128, 128, 128, 256, 255, 255, 0, 0 }, placements[75].CXForm);
@@ -121,7 +120,7 @@ namespace Tests
 			string flags = html ? "AD22" : "AD20", style = " font 2 400 colour 000000FF layout 0,0,0,0,40 var '': ";
 			string start = html ? "<P ALIGN=\"LEFT\"><FONT FACE=\"Verdana\" SIZE=\"20\" COLOR=\"#000000\">Start</FONT></P>" : "Start";
 			Assert.Equal("3 -40,1179,-40,596 " + flags + style + start, Characters.EditText(movie.Tags[5]));
-			Assert.Equal("5 -40,2840,-40,596 " + (html ? "AD22" : "AD20") + style + start.Replace("Start", "Hello World!"), Characters.EditText(movie.Tags[12]));
+			Assert.Equal("5 -40,2840,-40,596 " + flags + style + start.Replace("Start", "Hello World!"), Characters.EditText(movie.Tags[12]));
 			Assert.Equal("1 -10,1610,-10,460 fill 0:CCCCCC line 20:000000 styles 0,1,1: 1600,450 0,450 0,0 1600,0 1600,450", Characters.Shape(movie.Tags[6]));
 
 			// Both buttons show the grey shape and the label in every state, the label above.

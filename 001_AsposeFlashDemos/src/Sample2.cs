@@ -36,9 +36,9 @@ namespace Aspose.Flash.Demos
 
 			// The edges start at (500, -500) and return to it, giving a closed 1000 by 1000 square
 			// centred on the origin.
-			Aspose.Flash.Shapes.StyleChangeRecord styleChangeRecord7 = new Aspose.Flash.Shapes.StyleChangeRecord((Int32)(500), (Int32)(-500)); // move
-			styleChangeRecord7.AltFillStyle = 1;
-			shape.Add(styleChangeRecord7);
+			Aspose.Flash.Shapes.StyleChangeRecord styleChangeRecord = new Aspose.Flash.Shapes.StyleChangeRecord((Int32)(500), (Int32)(-500)); // move
+			styleChangeRecord.AltFillStyle = 1;
+			shape.Add(styleChangeRecord);
 			shape.Add(new Aspose.Flash.Shapes.StraightEdgeRecord(0, 1000));
 			shape.Add(new Aspose.Flash.Shapes.StraightEdgeRecord(-1000, 0)); // left
 			shape.Add(new Aspose.Flash.Shapes.StraightEdgeRecord(0, -1000));

@@ -146,9 +146,9 @@ namespace VBSample3.Aspose.Flash.Demos {
 				// Condition 4 fires on release over the button; GotoFrame(2) jumps to the second
 				// frame, which holds the sound load and greeting.
 				ButtonAction bact = new ButtonAction(4, actions);
-				ArrayList butttonActionsList = new ArrayList();
-				butttonActionsList.Add(bact);
-				DefineButton2 button = new DefineButton2(file.NewIdentifier(), 0, buttonRecordsList, butttonActionsList);
+				ArrayList buttonActionsList = new ArrayList();
+				buttonActionsList.Add(bact);
+				DefineButton2 button = new DefineButton2(file.NewIdentifier(), 0, buttonRecordsList, buttonActionsList);
 
 				file.Add(button);
 
@@ -219,9 +219,9 @@ namespace VBSample3.Aspose.Flash.Demos {
 				// Condition 8 fires on press; reuses the same shape and label records as the Start
 				// button.
 				ButtonAction backBact = new ButtonAction(8, actions);
-				butttonActionsList = new ArrayList();
-				butttonActionsList.Add(backBact);
-				DefineButton2 backButton = new DefineButton2(file.NewIdentifier(), 0, buttonRecordsList, butttonActionsList);
+				buttonActionsList = new ArrayList();
+				buttonActionsList.Add(backBact);
+				DefineButton2 backButton = new DefineButton2(file.NewIdentifier(), 0, buttonRecordsList, buttonActionsList);
 
 				file.Add(backButton);
 

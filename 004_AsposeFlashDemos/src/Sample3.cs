@@ -192,11 +192,11 @@ namespace Aspose.Flash.Demos
 
 			// One combined mask shows the shape and label in every button state, so the button
 			// does not change appearance on hover or press.
-			int Up = ButtonState.Down | ButtonState.Up | ButtonState.Over | ButtonState.Active;
+			int AllStates = ButtonState.Down | ButtonState.Up | ButtonState.Over | ButtonState.Active;
 			// Create button records
-			ButtonRecord Record1 = new ButtonRecord(Up, DefineShape.ShapeId, 1, new Matrix(), new CXForm(1f, 1f, 1f, 0, 0, 0));
+			ButtonRecord Record1 = new ButtonRecord(AllStates, DefineShape.ShapeId, 1, new Matrix(), new CXForm(1f, 1f, 1f, 0, 0, 0));
 			// The label gets depth 2 so it draws above the shape at depth 1 inside the button.
-			ButtonRecord Record2 = new ButtonRecord(Up, DefineEditText.CharacterID, 2, new Matrix(7 * 20 * 2, -21 * 2), new CXForm(1f, 1f, 1f, 0, 0, 0));
+			ButtonRecord Record2 = new ButtonRecord(AllStates, DefineEditText.CharacterID, 2, new Matrix(7 * 20 * 2, -21 * 2), new CXForm(1f, 1f, 1f, 0, 0, 0));
 
 			ArrayList ButtonRecords1 = new ArrayList();
 			ButtonRecords1.Add(Record1);

@@ -36,7 +36,7 @@ namespace Aspose.Flash.Demos
 
 			// The edges start at (500, -500) and return to it, giving a closed 1000 by 1000 square
 			// centred on the origin.
-			Aspose.Flash.Shapes.StyleChangeRecord styleChangeRecord = new Aspose.Flash.Shapes.StyleChangeRecord((Int32)(500), (Int32)(-500)); // move
+			Aspose.Flash.Shapes.StyleChangeRecord styleChangeRecord = new Aspose.Flash.Shapes.StyleChangeRecord(500, -500); // move
 			styleChangeRecord.AltFillStyle = 1;
 			shape.Add(styleChangeRecord);
 			shape.Add(new Aspose.Flash.Shapes.StraightEdgeRecord(0, 1000));

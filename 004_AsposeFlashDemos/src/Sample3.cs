@@ -124,22 +124,22 @@ namespace Aspose.Flash.Demos
 			// Create solid line
 			ArrayList Lines = new ArrayList();
 			// Widths and coordinates are in twips, 20 per pixel, so 1 * 20 is a one-pixel line.
-			Lines.Add(new SolidLine(Convert.ToInt16(1 * 20), new RGB(0, 0, 0, 255)));
+			Lines.Add(new SolidLine(1 * 20, new RGB(0, 0, 0, 255)));
 
 			// Build paths
 			Shape Paths = new Shape();
 			// The vertical values use 45 * 10 = 450 twips, so the button is 80 px wide by 22.5 px
 			// high, not 45 px.
-			StyleChangeRecord StyleChange1 = new StyleChangeRecord(Convert.ToInt32(80 * 20), Convert.ToInt32(45 * 10));
+			StyleChangeRecord StyleChange1 = new StyleChangeRecord(80 * 20, 45 * 10);
 			// The four edges return to the start point, closing the rectangle so fill style 1 can
 			// fill it.
 			StyleChange1.AltFillStyle = 1;
 			StyleChange1.LineStyle = 1;
 			Paths.Add(StyleChange1);
-			Paths.Add(new StraightEdgeRecord(Convert.ToInt32(-80 * 20), Convert.ToInt32(0 * 20)));
-			Paths.Add(new StraightEdgeRecord(Convert.ToInt32(0 * 20), Convert.ToInt32(-45 * 10)));
-			Paths.Add(new StraightEdgeRecord(Convert.ToInt32(80 * 20), Convert.ToInt32(0 * 20)));
-			Paths.Add(new StraightEdgeRecord(Convert.ToInt32(0 * 20), Convert.ToInt32(45 * 10)));
+			Paths.Add(new StraightEdgeRecord(-80 * 20, 0 * 20));
+			Paths.Add(new StraightEdgeRecord(0 * 20, -45 * 10));
+			Paths.Add(new StraightEdgeRecord(80 * 20, 0 * 20));
+			Paths.Add(new StraightEdgeRecord(0 * 20, 45 * 10));
 		
 
 			// Define button state shape tag

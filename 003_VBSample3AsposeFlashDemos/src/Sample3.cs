@@ -12,8 +12,8 @@ using Aspose.Flash.Text;
 
 namespace VBSample3.Aspose.Flash.Demos {
 		/// <summary>
-		/// Builds a two-frame movie: frame 1 shows a Start button at depth 1; frame 2 swaps it for
-		/// a greeting, a sound load and a Back button.
+		/// Builds a three-frame movie, frames counted from 0: frame 1 shows a Start button at depth 1;
+		/// frame 2 swaps it for a greeting, a sound load and a Back button.
 		/// </summary>
 		class Sample3 {
 
@@ -143,8 +143,8 @@ namespace VBSample3.Aspose.Flash.Demos {
 
 				actions = new ArrayList();
 				actions.Add(new GotoFrame(2));
-				// Condition 4 fires on release over the button; GotoFrame(2) jumps to the second
-				// frame, which holds the sound load and greeting.
+				// Condition 4 fires on a press over the button; GotoFrame(2) jumps to frame 2,
+				// which holds the sound load and greeting.
 				ButtonAction bact = new ButtonAction(4, actions);
 				ArrayList buttonActionsList = new ArrayList();
 				buttonActionsList.Add(bact);
@@ -184,7 +184,7 @@ namespace VBSample3.Aspose.Flash.Demos {
 
 				actions.Add(new ActionRecord(ActionType.ActionCallMethod));
 				actions.Add(new ActionRecord(ActionType.ActionPop));
-				// Stops playback on frame 2 so the movie does not loop back to frame 1 by itself.
+				// Stops playback on frame 2 so the movie does not loop back to frame 0 by itself.
 				actions.Add(new ActionRecord(ActionType.ActionStop));
 				a = new DoAction(actions);
 
@@ -216,7 +216,7 @@ namespace VBSample3.Aspose.Flash.Demos {
 
 				actions = new ArrayList();
 				actions.Add(new GotoFrame(1));
-				// Condition 8 fires on press; reuses the same shape and label records as the Start
+				// Condition 8 fires on release; reuses the same shape and label records as the Start
 				// button.
 				ButtonAction backBact = new ButtonAction(8, actions);
 				buttonActionsList = new ArrayList();

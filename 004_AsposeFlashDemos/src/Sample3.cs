@@ -204,8 +204,8 @@ namespace Aspose.Flash.Demos
 
 			// Create button action: goto frame 2
 			ArrayList Actions = new ArrayList();
-			// Frame numbers here are 1-based as written in the description: 2 jumps to the hello
-			// frame and 1 to the first.
+			// Frame numbers here are 0-based indexes: 2 jumps to the hello frame and 1 to the
+			// frame that shows the Start button.
 			Actions.Add(new GotoFrame(2));
 			// Condition flag 4 and the flag 8 used for the second button select different mouse
 			// events, so the two buttons react to different transitions.
